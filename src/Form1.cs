@@ -171,6 +171,7 @@ namespace valleFen
                 for (int i = 2; i > 0; i--)
                 {
                     Text = string.Format("残り {0}秒", i);
+                    Application.DoEvents();
                     Thread.Sleep(1000);
                 }
 
@@ -780,7 +781,7 @@ namespace valleFen
         {
             if (IFn==null || IFn.Length==0 || !File.Exists(IFn))
             {
-                SubExitNoFn(Gbl_fn);
+                SubExitNoFn(IFn);
             }
             else
             {
@@ -924,9 +925,6 @@ namespace valleFen
                 mG.Clear(Color.Black);
                 mG.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-                // 拡大・収縮（＆画像補完）
-                mG.DrawImage(iImg, (mng - img_w) / 2, (mng - img_h) / 2, img_w, img_h);
-
                 // 回転中心を移動
                 mG.TranslateTransform(-mng_h, -mng_h);
 
@@ -935,7 +933,9 @@ namespace valleFen
 
                 // 回転中心を元に戻す
                 mG.TranslateTransform(mng_h, mng_h, MatrixOrder.Append);
-                mG.DrawImageUnscaled(mImg, 0, 0);
+
+                // 拡大・収縮（＆画像補完）
+                mG.DrawImage(iImg, (mng - img_w) / 2, (mng - img_h) / 2, img_w, img_h);
 
                 mG.Dispose();
 
@@ -1023,6 +1023,8 @@ namespace valleFen
             // 描くので、非表示にする
             Visible = false;
 
+            // 起動時の中央寄せで、読み込んだ位置が上書きされないようにする
+            StartPosition = FormStartPosition.Manual;
             Left = Gbl_window_left;
             Top = Gbl_window_top;
             Width = Gbl_window_width;
