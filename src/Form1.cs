@@ -171,7 +171,6 @@ namespace valleFen
                 for (int i = 2; i > 0; i--)
                 {
                     Text = string.Format("残り {0}秒", i);
-                    Application.DoEvents();
                     Thread.Sleep(1000);
                 }
 
