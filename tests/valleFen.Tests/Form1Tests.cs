@@ -198,7 +198,7 @@ public class Form1Tests : IDisposable
     }
 
     [Fact]
-    public void Transparency_OnePercentANotch()
+    public void Transparency_OnePercentANotchWithinTenToHundred()
     {
         Form1 f = Open(Picture("pic.png"));
 
@@ -208,6 +208,13 @@ public class Form1Tests : IDisposable
 
         Wheel(f, "Btn_Opacity_MouseWheel", -120);
         Assert.Equal(0.98, f.Opacity, 2);
+
+        // 透過は 10%..100% の範囲に留まる
+        Wheel(f, "Btn_Opacity_MouseWheel", 120, 95);
+        Assert.Equal(0.10, f.Opacity, 2);
+        Assert.StartsWith("透過90%", f.Text);
+        Wheel(f, "Btn_Opacity_MouseWheel", -120, 95);
+        Assert.Equal(1.0, f.Opacity, 2);
     }
 
     [Fact]
@@ -366,19 +373,6 @@ public class Form1Tests : IDisposable
     }
 
     // ---------------- ジョブを支える規則 ----------------
-
-    [Fact]
-    public void Transparency_StaysWithinTenToHundredPercent()
-    {
-        Form1 f = Open(Picture("pic.png"));
-
-        Wheel(f, "Btn_Opacity_MouseWheel", 120, 95);
-        Assert.Equal(0.10, f.Opacity, 2);
-        Assert.StartsWith("透過90%", f.Text);
-
-        Wheel(f, "Btn_Opacity_MouseWheel", -120, 95);
-        Assert.Equal(1.0, f.Opacity, 2);
-    }
 
     [Fact]
     public void Rotate_WrapsBelowZeroAndPast359()
