@@ -333,6 +333,7 @@ public class Form1Tests : IDisposable
     public void DoubleClick_CountsDownBehindOtherWindows()
     {
         Form1 f = Open(Picture("pic.png"));
+        // 最前面のまま題名が変わると「 最前面」が付き、下の比較で落ちる
         List<string> titles = new List<string>();
         f.TextChanged += (s, e) => titles.Add(f.Text + (f.TopMost ? " 最前面" : ""));
 
