@@ -785,6 +785,7 @@ namespace valleFen
             else
             {
                 Gbl_fn = IFn;
+                if (Img_Base != null) Img_Base.Dispose();
                 Img_Base = (img == null) ? null : new Bitmap(img);
             }
 
@@ -882,11 +883,15 @@ namespace valleFen
 
                 mG.DrawImage(Img_Base, new Rectangle(0, 0, mImg.Width, mImg.Height), 0, 0, mImg.Width, mImg.Height, GraphicsUnit.Pixel, iA);
                 mG.Dispose();
+                iA.Dispose();
 
                 iImg = mImg;
             }
 
             // ② 画像を拡大・縮小した処理
+
+            // 幅が 1px 未満にならないようにする
+            if (iImg.Width + addZoomPx < 1) addZoomPx = 1 - iImg.Width;
 
             // 値をクラス変数に入れる
             Img_WidthAddZoomPx = addZoomPx;
@@ -938,6 +943,8 @@ namespace valleFen
 
                 mG.Dispose();
 
+                // 色調を変えた途中の画像を解放する
+                if (iImg != Img_Base) iImg.Dispose();
                 iImg = mImg;
             }
             catch
@@ -945,8 +952,10 @@ namespace valleFen
                 SubExitNoMemory();
             }
 
-            // 描画画像
+            // 描画画像（前の画像は解放する）
+            Image old = PictureBox.Image;
             PictureBox.Image = iImg;
+            if (old != null) old.Dispose();
 
             if (centering)
             {
@@ -1031,15 +1040,15 @@ namespace valleFen
 
             SubBgBlind(1.0 - Gbl_transparent);
 
-            if (Path.GetExtension(Gbl_fn) == ".iwmiv")
+            if (Path.GetExtension(Gbl_fn).ToLower() == ".iwmiv")
             {
-                if (Path.GetFileName(Gbl_fn) == ConfigFn) Gbl_fn = "";
+                if (Path.GetFileName(Gbl_fn).ToLower() == ConfigFn) Gbl_fn = "";
             }
             else
             {
                 try
                 {
-                    SubImgInit(Gbl_fn, new Bitmap(Gbl_fn));
+                    using (Bitmap img = new Bitmap(Gbl_fn)) SubImgInit(Gbl_fn, img);
                    
                     int m = (Img_WidthAddZoomPx = Gbl_width);
                     RtnImgDraw(m, Gbl_degree, Gbl_color_balance, false);

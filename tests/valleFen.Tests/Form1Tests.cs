@@ -229,6 +229,12 @@ public class Form1Tests : IDisposable
         // 198x118 → 対角線 230px
         Wheel(f, "Btn_Zoom_MouseWheel", -120, 2);
         Assert.Equal(230, Get<PictureBox>(f, "PictureBox").Image.Width);
+
+        // 5x3 は幅 1px で止まり、1 ノッチ戻すと 3x1 → 対角線 3px
+        Form1 g = Open(Picture("small.png", 5, 3));
+        Wheel(g, "Btn_Zoom_MouseWheel", -120, 3);
+        Wheel(g, "Btn_Zoom_MouseWheel", 120);
+        Assert.Equal(3, Get<PictureBox>(g, "PictureBox").Image.Width);
     }
 
     [Fact]
