@@ -823,7 +823,6 @@ namespace valleFen
 
             // 元画像を取得する
             Bitmap iImg;
-            Graphics iG;
 
             // ①色調を変える処理 -----
 
@@ -910,7 +909,7 @@ namespace valleFen
             else
             {
                 // 変更したものに指定する
-                img_w = (int)(iImg.Width + addZoomPx);
+                img_w = iImg.Width + addZoomPx;
                 img_h = (int)(iImg.Height * ((double)img_w / iImg.Width));
             }
 
