@@ -1049,8 +1049,7 @@ namespace valleFen
                 {
                     using (Bitmap img = new Bitmap(Gbl_fn)) SubImgInit(Gbl_fn, img);
                    
-                    int m = (Img_WidthAddZoomPx = Gbl_width);
-                    RtnImgDraw(m, Gbl_degree, Gbl_color_balance, false);
+                    RtnImgDraw(Img_WidthAddZoomPx = Gbl_width, Gbl_degree, Gbl_color_balance, false);
                     Panel.AutoScrollPosition = new Point(Gbl_panel_x, Gbl_panel_y);
                 }
                 catch
