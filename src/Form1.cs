@@ -22,7 +22,7 @@ namespace valleFen
         // マウスポイント（左クリック＋ドラッグ時の移動）は、クラス内共有
         Point MousePoint;
         // 左クリック＋ドラッグ、on / off は、クラス内共有
-        bool Picture1_DragOn = false;
+        bool PictureBox_DragOn = false;
         // 画像の横幅の増減値は、クラス内共有
         int Gbl_Img_WidthAddZoomPx = 0;
 
@@ -189,7 +189,7 @@ namespace valleFen
             if (e.Button == MouseButtons.Right) return;
 
             // 左クリック＋ドラッグOn
-            Picture1_DragOn = true;
+            PictureBox_DragOn = true;
 
             MousePoint = e.Location;
         }
@@ -198,13 +198,13 @@ namespace valleFen
         private void PictureBox_MouseUp(object sender, MouseEventArgs e)
         {
             // 左クリック＋ドラッグOff
-            Picture1_DragOn = false;
+            PictureBox_DragOn = false;
         }
 
         // PictureBox    マウスを動かすと移動
         private void PictureBox_MouseMove(object sender, MouseEventArgs e)
         {
-            if (Picture1_DragOn)
+            if (PictureBox_DragOn)
             {
                 Point iPt = new Point(e.Location.X - MousePoint.X, e.Location.Y - MousePoint.Y);
                 Panel.AutoScrollPosition = new Point(-Panel.AutoScrollPosition.X - iPt.X, -Panel.AutoScrollPosition.Y - iPt.Y);
