@@ -163,24 +163,22 @@ namespace valleFen
         // PictureBox    マウスダブルクリックイベント
         private void PictureBox_DoubleClick(object sender, EventArgs e)
         {
+            FormWindowState state = WindowState;
+            TopMost = false;
+            WindowState = FormWindowState.Minimized;
+
+            for (int i = 2; i > 0; i--)
             {
-                FormWindowState state = WindowState;
-                TopMost = false;
-                WindowState = FormWindowState.Minimized;
-
-                for (int i = 2; i > 0; i--)
-                {
-                    Text = string.Format("残り {0}秒", i);
-                    Thread.Sleep(1000);
-                }
-
-                Text = VERSION;
-
-                Thread.Sleep(500);
-
-                TopMost = true;
-                WindowState = state;
+                Text = string.Format("残り {0}秒", i);
+                Thread.Sleep(1000);
             }
+
+            Text = VERSION;
+
+            Thread.Sleep(500);
+
+            TopMost = true;
+            WindowState = state;
         }
 
         // PictureBox    マウスを押すと移動開始
